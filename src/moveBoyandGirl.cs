@@ -9,10 +9,9 @@ public class moveBoyandGirl : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// The pos objects are the ones moved, each sliding over four seconds to where its figure
-		// stands.
-		iTween.MoveTo(posBoy, boy.transform.position , 4f);
-		iTween.MoveTo(posGirl, girl.transform.position , 4f);
+		// Each figure slides over four seconds to where its pos object stands.
+		iTween.MoveTo(boy, posBoy.transform.position , 4f);
+		iTween.MoveTo(girl, posGirl.transform.position , 4f);
 	}
 	
 	// Update is called once per frame
