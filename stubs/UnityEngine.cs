@@ -129,7 +129,7 @@ public static class Input {
 	internal static KeyCode down;
 
 	public static bool GetKeyDown(KeyCode key) {
-		return key != KeyCode.None && key == down;
+		return key == down;
 	}
 }
 
