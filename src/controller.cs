@@ -33,9 +33,7 @@ public class controller : MonoBehaviour {
 	/// </summary>
 	public void result ()
 	{
-			int temp = m.getResult();
-			string resulttext = m.resultText();
-			this.view.showResult(temp,resulttext);
+			this.view.showResult(m.getResult(),m.resultText());
 	}
 
 	public void acceptBoyFingerPrint(){

@@ -22,9 +22,7 @@ public class holdButtonBoy : MonoBehaviour {
 		if(enter && firstTime == true){
 			firstTime = false;
 			GetComponent<BoxCollider>().enabled = false;
-			GameObject ctrl = GameObject.Find("Controller");
-			controller c = ctrl.GetComponent<controller>();
-			c.acceptBoyFingerPrint();
+			GameObject.Find("Controller").GetComponent<controller>().acceptBoyFingerPrint();
 		}
 	}
 

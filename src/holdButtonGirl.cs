@@ -22,9 +22,7 @@ public class holdButtonGirl : MonoBehaviour {
 		if(enter && firstTime == true){
 			firstTime = false;
 			GetComponent<BoxCollider>().enabled = false;
-			GameObject ctrl = GameObject.Find("Controller");
-			controller c = ctrl.GetComponent<controller>();
-			c.acceptGirlFingerprint();
+			GameObject.Find("Controller").GetComponent<controller>().acceptGirlFingerprint();
 		}
 	}
 
