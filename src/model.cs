@@ -46,8 +46,7 @@ public class model{
 	
 	public string resultText ()
 	{
-			string rt;
-			rt = string.Empty;
+			string rt = string.Empty;
 			
 			// Bands of ten, and at most one branch matches; everything from 80 up shares the top
 			// verdict.
