@@ -54,6 +54,8 @@ public static class Program {
 		Scenes.Follow();
 		Console.WriteLine("-- back");
 		Scenes.Press(KeyCode.Escape);
+		Console.WriteLine("-- back");
+		Scenes.Press(KeyCode.Escape);
 		if (Application.hasQuit) Console.WriteLine("The game quits.");
 	}
 

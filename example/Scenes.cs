@@ -20,8 +20,7 @@ public static class Scenes {
 	}
 
 	/// <summary>
-	/// Builds the level last loaded, unless it stands already. The sign scene has no scripts here, so the
-	/// host goes back to the start scene.
+	/// Builds the level last loaded, unless it stands already. Of the sign scene, only its back key is here.
 	/// </summary>
 	public static void Follow() {
 		if (Application.loadedLevelName == built) return;
@@ -30,10 +29,7 @@ public static class Scenes {
 		if (built == Start) BuildStart();
 		if (built == Classic) BuildClassic();
 		if (built == Fingerprint) BuildFingerprint();
-		if (built == Sign) {
-			Application.LoadLevel(Start);
-			Follow();
-		}
+		if (built == Sign) Add<goToStartScene>("Back");
 	}
 
 	public static void Run(float seconds) {
